@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace Garlaria.CDI.WebService.DTO2021
+{
+    [DataContract]
+    public class DepositResult : JsdcPartialDocument
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using System.Runtime.Serialization;
+
+namespace Garlaria.CDI.WebService.V4.Faults
+{
+    [DataContract(Name = "AuthErrors")]
+    public enum AuthErrors
+    {
+        /// <summary>
+        /// 0 is the default, so an unset error reads as an internal server error.
+        /// </summary>
+        [EnumMember]
+        InternalServerError = 0,
+        [EnumMember]
+        InvalidUserOrPassword
+    }
+}
