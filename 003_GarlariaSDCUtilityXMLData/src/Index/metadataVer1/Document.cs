@@ -95,4 +95,34 @@ namespace Garlaria.SDC.Utility.XML.Data.Index.metadataVer1
 		public string FieldName { get; set; }
 		public string FieldValue { get; set; }
 	}
+
+	/// <summary>
+	/// Producer of the document, a person given by name, surname and tax code.
+	/// </summary>
+	public class ProducerSubject
+	{
+		[XmlElement(ElementName="NOME")]
+		public string XML_Nome;
+
+		[XmlElement(ElementName="COGNOME")]
+		public string XML_Cognome;
+
+		[XmlElement(ElementName="CODICEFISCALE")]
+		public string XML_CodiceFiscale;
+	}
+
+	/// <summary>
+	/// Recipient of the document, a person given by name, surname and tax code.
+	/// </summary>
+	public class Recipient
+	{
+		[XmlElement(ElementName="NOME")]
+		public string XML_Nome;
+
+		[XmlElement(ElementName="COGNOME")]
+		public string XML_Cognome;
+
+		[XmlElement(ElementName="CODICEFISCALE")]
+		public string XML_CodiceFiscale;
+	}
 }
