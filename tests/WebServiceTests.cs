@@ -44,6 +44,16 @@ namespace Garlaria.Tests
         }
 
         [Fact]
+        public void DocumentInfoWarnsOnlyWhenTheBytesDoNotMatchTheExtension()
+        {
+            var pdf = new JsdcDocumentInfo { FileName = "a.pdf", FileImage = Encoding.ASCII.GetBytes("%PDF-1.7") };
+            var zip = new JsdcDocumentInfo { FileName = "a.pdf", FileImage = new byte[] { 0x50, 0x4B, 0x03, 0x04, 0x14, 0x00 } };
+
+            Assert.False(pdf.MagicNumberWarning);
+            Assert.True(zip.MagicNumberWarning);
+        }
+
+        [Fact]
         public void DocumentInfoWithoutImageHasAnEmptyHash()
         {
             Assert.Equal("", new JsdcDocumentInfo { FileImage = new byte[0] }.Hash.Value);

@@ -70,10 +70,10 @@ namespace Garlaria.CDI.WebService.DTO2021
         {
             get
             {
-                // The constructor already sets false, so this check never runs and
-                // CheckMagicNumber is never called.
+                // Checked on first read: the warning is set when the bytes don't match the
+                // extension of FileName.
                 if(!magicNumberWarning.HasValue)
-                    magicNumberWarning = this.FileImage.CheckMagicNumber(this.FileName);
+                    magicNumberWarning = !this.FileImage.CheckMagicNumber(this.FileName);
 
                 return magicNumberWarning.Value;
             }
@@ -85,7 +85,6 @@ namespace Garlaria.CDI.WebService.DTO2021
         {
             // Each instance gets a new random Uuid, which also names its files.
             this.Uuid = Guid.NewGuid();
-            this.magicNumberWarning = false;
         }
 
         private string GetSHA256(byte[] fileImage)
