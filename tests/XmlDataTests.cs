@@ -87,6 +87,23 @@ namespace Garlaria.Tests
         }
 
         [Fact]
+        public void AggregationReadsAndWritesEachPhaseAsAFaseElement()
+        {
+            const string xml = "<AggregazioneDocumentaleInformatica><ProcedimentoAmministrativo>"
+                + "<Procedimento>Gara</Procedimento>"
+                + "<Fase><TipoFase>Preparatoria</TipoFase></Fase>"
+                + "<Fase><TipoFase>Istruttoria</TipoFase></Fase>"
+                + "</ProcedimentoAmministrativo></AggregazioneDocumentaleInformatica>";
+
+            var aggregazione = Read<MetadataAggregazioneDocumentale>(xml);
+            Assert.Equal(new[] { "Preparatoria", "Istruttoria" }, aggregazione.ProcedimentoAmministrativo.Fase.Select(f => f.TipoFase));
+
+            var fasi = XElement.Parse(Write(aggregazione)).Element("ProcedimentoAmministrativo").Elements("Fase").ToList();
+            Assert.Equal(2, fasi.Count);
+            Assert.All(fasi, fase => Assert.Null(fase.Element("Fase")));
+        }
+
+        [Fact]
         public void FlowHeaderWritesItsElements()
         {
             var root = RoundTrip(new MetadataJSDCFlow

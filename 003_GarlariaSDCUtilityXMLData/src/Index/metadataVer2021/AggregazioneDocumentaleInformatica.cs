@@ -124,6 +124,7 @@ namespace Garlaria.SDC.Utility.XML.Data.Index.metadataVer2021
         /// Each Fase is written as a repeated element named Fase inside this element, without a
         /// separate wrapper element.
         /// </summary>
+        [XmlElement(ElementName = "Fase")]
         public List<Fase> Fase { get; set; }
     }
 
