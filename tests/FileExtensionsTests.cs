@@ -14,6 +14,8 @@ namespace Garlaria.Tests
         {
             Assert.True(Pdf.CheckMagicNumber("report.PDF"));
             Assert.False(Zip.CheckMagicNumber("report.pdf"));
+            // A baseline JPEG header is accepted under either JPEG extension.
+            Assert.True(new byte[] { 0xFF, 0xD8, 0xFF, 0xDB }.CheckMagicNumber("photo.jpeg"));
 
             // A signature away from the start is compared at its own offset.
             var pklite = new byte[36];
@@ -50,6 +52,8 @@ namespace Garlaria.Tests
         public void ExtensionConvertsToMimeType()
         {
             Assert.Equal(MimeFile.pdf, MimeConversion.Convert("PDF"));
+            Assert.Equal(MimeFile.pdf, MimeConversion.Convert(".pdf"));
+            Assert.Equal(MimeFile.tiff, MimeConversion.Convert("tiff"));
             Assert.Equal("application/pdf", MimeFile.pdf.GetValueFromDescription<MimeFile>());
             Assert.Equal(MimeFile.none, MimeConversion.Convert("exe"));
             Assert.Equal("", MimeFile.none.GetValueFromDescription<MimeFile>());

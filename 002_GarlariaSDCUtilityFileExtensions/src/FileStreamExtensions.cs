@@ -65,7 +65,7 @@ namespace Garlaria.SDC.Utility.FileExtensions
             },
             { ".jpeg", new List<MagicInfo>
                 {
-                    new MagicInfo { Offset = 0, Bytes = new List<byte> { 0xFF, 0xD8, 0xFF, 0xD8 } },
+                    new MagicInfo { Offset = 0, Bytes = new List<byte> { 0xFF, 0xD8, 0xFF, 0xDB } },
                     new MagicInfo { Offset = 0, Bytes = new List<byte> { 0xFF, 0xD8, 0xFF, 0xE8 } },
                     new MagicInfo { Offset = 0, Bytes = new List<byte> { 0xFF, 0xD8, 0xFF, 0xE0 } },
                     new MagicInfo { Offset = 0, Bytes = new List<byte> { 0xFF, 0xD8, 0xFF, 0xE1 } },

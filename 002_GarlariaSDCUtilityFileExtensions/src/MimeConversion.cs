@@ -49,11 +49,12 @@ namespace Garlaria.SDC.Utility.FileExtensions
         /// <returns>Restituiscel'enum <c>MimeFile</c> corrispondente</returns>
         public static MimeFile Convert(string estensioneFile)
         {
-            switch (estensioneFile.ToLower())
+            switch (estensioneFile.TrimStart('.').ToLower())
             {
                 case "pdf":
                     return MimeFile.pdf;
                 case "tif":
+                case "tiff":
                     return MimeFile.tiff;
                 case "jpg":
                 case "jpeg":
