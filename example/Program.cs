@@ -26,7 +26,7 @@ namespace Garlaria.CDI.Example
 
             string documentPath = args[0];
             string extension = Path.GetExtension(documentPath);
-            Console.WriteLine("MIME type: " + MimeConversion.Convert(extension.TrimStart('.')).GetValueFromDescription<MimeFile>());
+            Console.WriteLine("MIME type: " + MimeConversion.Convert(extension).GetValueFromDescription<MimeFile>());
             Console.WriteLine("Magic number matches extension: " + documentPath.CheckFileMagicNumber());
 
             string xmlMetadata = File.ReadAllText(args[1]);
