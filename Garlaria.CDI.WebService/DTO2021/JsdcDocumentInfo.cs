@@ -56,8 +56,7 @@ namespace Garlaria.CDI.WebService.DTO2021
                 {
                     hash = new Hash();
                     hash.Value = GetSHA256(this.FileImage);
-                    // This string matches Constants.HashType.
-                    hash.Type = "SHA256";
+                    hash.Type = Constants.HashType;
                 }
                 return hash;
             }
