@@ -150,10 +150,9 @@ namespace Garlaria.SDC.Utility.FileExtensions
             // Offset massimo
             using (BinaryReader br = new BinaryReader(fs, new ASCIIEncoding()))
             {
-                int maxOffset = MagicNumbers.Values.Max(mn => mn.Max(t => t.Bytes.Count));
-                int maxOffset2 = MagicNumbers.Values.Max(mn => mn.Max(t => t.Offset));
-                var ba = new byte[maxOffset + maxOffset2];
-                ba = br.ReadBytes(maxOffset + maxOffset2);
+                int maxLength = MagicNumbers.Values.Max(mn => mn.Max(t => t.Bytes.Count));
+                int maxOffset = MagicNumbers.Values.Max(mn => mn.Max(t => t.Offset));
+                var ba = br.ReadBytes(maxLength + maxOffset);
                 result = ba.CheckMagicNumber(fileName);
                 br.Close();
                 br.Dispose();
